@@ -1,6 +1,4 @@
 using System;
-using System.Security;
-using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 namespace XrMapLib

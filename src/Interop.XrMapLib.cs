@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace XrMapLib
 {
 	/// <summary>
-	/// augumentation of IXrMapControlEvents
+	/// augmentation of IXrMapControlEvents
 	/// </summary>
 	[ClassInterface( ClassInterfaceType.None )]
 	[TypeLibType( TypeLibTypeFlags.FHidden )]
